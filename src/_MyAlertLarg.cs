@@ -204,7 +204,7 @@ namespace Notify
                 for (int i = 1; i < nCountPM * 2; i++)
                 {
                     frmEND = frmName = "alertRD" + i.ToString();
-                    _MyAlertLarg frmTemp = (_MyAlertLarg)System.Windows.Forms.Application.OpenForms[frmName];
+                    Form frmTemp = System.Windows.Forms.Application.OpenForms[frmName];
                     if (i > nCountPM)
                     {
                         // This location is full. Clear frmEND and try the next one in the ring. If
@@ -244,7 +244,7 @@ namespace Notify
                 for (int i = 1; i < nCountPM * 2; i++)
                 {
                     frmEND = frmName = "alertLD" + i.ToString();
-                    _MyAlertLarg frmTemp = (_MyAlertLarg)System.Windows.Forms.Application.OpenForms[frmName];
+                    Form frmTemp = System.Windows.Forms.Application.OpenForms[frmName];
                     if (i > nCountPM)
                     {
                         frmEND = "";
@@ -277,7 +277,7 @@ namespace Notify
                 for (int i = 0; i < nCountPM * 2; i++)
                 {
                     frmEND = frmName = "alertMT" + i.ToString();
-                    _MyAlertLarg frmTemp = (_MyAlertLarg)System.Windows.Forms.Application.OpenForms[frmName];
+                    Form frmTemp = System.Windows.Forms.Application.OpenForms[frmName];
                     if (i > nCountPM - 1)
                     {
                         frmEND = "";
@@ -310,7 +310,7 @@ namespace Notify
                 for (int i = 0; i < nCountPM * 2; i++)
                 {
                     frmEND = frmName = "alertRT" + i.ToString();
-                    _MyAlertLarg frmTemp = (_MyAlertLarg)System.Windows.Forms.Application.OpenForms[frmName];
+                    Form frmTemp = System.Windows.Forms.Application.OpenForms[frmName];
                     if (i > nCountPM - 1)
                     {
                         frmEND = "";
@@ -342,7 +342,7 @@ namespace Notify
                 for (int i = 0; i < nCountPM * 2; i++)
                 {
                     frmEND = frmName = "alertLT" + i.ToString();
-                    _MyAlertLarg frmTemp = (_MyAlertLarg)System.Windows.Forms.Application.OpenForms[frmName];
+                    Form frmTemp = System.Windows.Forms.Application.OpenForms[frmName];
                     if (i > nCountPM - 1)
                     {
                         frmEND = "";
@@ -384,7 +384,7 @@ namespace Notify
                 for (int i = 1; i < nCountPM * 2; i++)
                 {
                     frmEND = frmName = "alertMD" + i.ToString();
-                    _MyAlertLarg frmTemp = (_MyAlertLarg)System.Windows.Forms.Application.OpenForms[frmName];
+                    Form frmTemp = System.Windows.Forms.Application.OpenForms[frmName];
                     if (i > nCountPM)
                     {
                         frmEND = "";

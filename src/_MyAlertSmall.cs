@@ -168,7 +168,7 @@ namespace Notify
                     // frmEND holds the probed name, so it is still non-empty after a break on a
                     // free slot.
                     frmEND = name = "alertRD" + i.ToString();
-                    var _alert = (_MyAlertSmall)Application.OpenForms[name];
+                    var _alert = Application.OpenForms[name];
                     // All bottom-right slots are taken, so the search moves on. Positions are
                     // tried in the order RD, LD, MT, RT, LT, MD and back to RD. Each method sets
                     // its bRunLocation flag while it runs, so the chain stops once it reaches a
@@ -213,7 +213,7 @@ namespace Notify
                 for (int i = 1; i < nCountPM * 2; i++)
                 {
                     frmEND = name = "alertLD" + i.ToString();
-                    var _alert = (_MyAlertSmall)Application.OpenForms[name];
+                    var _alert = Application.OpenForms[name];
                     if (i > nCountPM)
                     {
                         frmEND = "";
@@ -252,7 +252,7 @@ namespace Notify
                 for (int i = 0; i < nCountPM * 2; i++)
                 {
                     frmEND = name = "alertMT" + i.ToString();
-                    var _alert = (_MyAlertSmall)Application.OpenForms[name];
+                    var _alert = Application.OpenForms[name];
                     if (i > nCountPM - 1)
                     {
                         frmEND = "";
@@ -289,7 +289,7 @@ namespace Notify
                 for (int i = 0; i < nCountPM * 2; i++)
                 {
                     frmEND = name = "alertRT" + i.ToString();
-                    var _alert = (_MyAlertSmall)Application.OpenForms[name];
+                    var _alert = Application.OpenForms[name];
                     if (i > nCountPM - 1)
                     {
                         frmEND = "";
@@ -326,7 +326,7 @@ namespace Notify
                 for (int i = 0; i < nCountPM * 2; i++)
                 {
                     frmEND = name = "alertLT" + i.ToString();
-                    var _alert = (_MyAlertSmall)Application.OpenForms[name];
+                    var _alert = Application.OpenForms[name];
                     if (i > nCountPM - 1)
                     {
                         frmEND = "";
@@ -363,7 +363,7 @@ namespace Notify
                 for (int i = 1; i < nCountPM * 2; i++)
                 {
                     frmEND = name = "alertMD" + i.ToString();
-                    var _alert = (_MyAlertSmall)Application.OpenForms[name];
+                    var _alert = Application.OpenForms[name];
                     if (i > nCountPM)
                     {
                         frmEND = "";
