@@ -230,6 +230,7 @@ namespace Notify
             this.lblMsg.Name = "lblMsg";
             this.lblMsg.Size = new System.Drawing.Size(284, 18);
             this.lblMsg.TabIndex = 7;
+            this.lblMsg.Click += new System.EventHandler(this.lblMsg_Click);
             this.lblMsg.WordWrap = true;
             this.lblMsg.TextChanged += new System.EventHandler(this.lblMsg_TextChanged);
             // 

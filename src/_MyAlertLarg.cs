@@ -201,7 +201,7 @@ namespace Notify
                 // A slot is identified by the form Name ("alertRD" + i) and found through
                 // OpenForms. A slot frees up when its form closes. The break at i > nCountPM means
                 // only slots 1..nCountPM are used.
-                for (int i = 1; i < nCountPM * 2; i++)
+                for (int i = 1; i <= nCountPM * 2; i++)
                 {
                     frmEND = frmName = "alertRD" + i.ToString();
                     Form frmTemp = System.Windows.Forms.Application.OpenForms[frmName];
@@ -241,7 +241,7 @@ namespace Notify
             try
             {
                 string frmName;
-                for (int i = 1; i < nCountPM * 2; i++)
+                for (int i = 1; i <= nCountPM * 2; i++)
                 {
                     frmEND = frmName = "alertLD" + i.ToString();
                     Form frmTemp = System.Windows.Forms.Application.OpenForms[frmName];
@@ -381,7 +381,7 @@ namespace Notify
             try
             {
                 string frmName;
-                for (int i = 1; i < nCountPM * 2; i++)
+                for (int i = 1; i <= nCountPM * 2; i++)
                 {
                     frmEND = frmName = "alertMD" + i.ToString();
                     Form frmTemp = System.Windows.Forms.Application.OpenForms[frmName];

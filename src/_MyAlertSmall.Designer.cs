@@ -198,6 +198,7 @@ namespace Notify
             this.lblMsg.Name = "lblMsg";
             this.lblMsg.Size = new System.Drawing.Size(301, 34);
             this.lblMsg.TabIndex = 7;
+            this.lblMsg.Click += new System.EventHandler(this.lblMsg_Click);
             this.lblMsg.WordWrap = true;
             // 
             // lblDateTime

@@ -163,7 +163,7 @@ namespace Notify
                 // A slot is claimed by renaming this form to "alertRD<i>" and is free while no
                 // open form has that name. Closing an alert frees its slot. Slots run from 1 to
                 // nCountPM.
-                for (int i = 1; i < nCountPM * 2; i++)
+                for (int i = 1; i <= nCountPM * 2; i++)
                 {
                     // frmEND holds the probed name, so it is still non-empty after a break on a
                     // free slot.
@@ -210,7 +210,7 @@ namespace Notify
             try
             {
                 string name;
-                for (int i = 1; i < nCountPM * 2; i++)
+                for (int i = 1; i <= nCountPM * 2; i++)
                 {
                     frmEND = name = "alertLD" + i.ToString();
                     var _alert = Application.OpenForms[name];
@@ -360,7 +360,7 @@ namespace Notify
             try
             {
                 string name;
-                for (int i = 1; i < nCountPM * 2; i++)
+                for (int i = 1; i <= nCountPM * 2; i++)
                 {
                     frmEND = name = "alertMD" + i.ToString();
                     var _alert = Application.OpenForms[name];

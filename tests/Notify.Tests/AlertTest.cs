@@ -59,7 +59,17 @@ namespace Notify.Tests
             Assert.Equal(1.0, alert.Opacity);
             Assert.Equal(Area.Width - alert.Width - 5, alert.Left);
             Assert.Equal("Saved", alert.lblMsg.Text);
+            Assert.Matches(@"^\d{1,2}:\d{1,2}:\d{1,2}$", alert.lblDateTime.Text);
             Assert.True(Pump(() => alert.IsDisposed));
+        }
+
+        [Fact]
+        public void ShorthandMessageShowsItsFullSentence()
+        {
+            var alert = new _MyAlertSmall { msg = "حذف" };
+            alert.StartShowPM();
+
+            Assert.Equal("حذف اطلاعات با موفقيت صورت گرفت", alert.lblMsg.Text);
         }
     }
 }
