@@ -529,11 +529,11 @@ namespace Notify
                 }
 
                 lblTitr.Text = Titr;
-                lblMsg.ForeColor = ColorTextSel;
 
                 // Rec. 709 luminance weights pick a readable text colour. Tomato (255,99,71) gives
                 // 54.2 + 70.8 + 5.1 = 130.1, so the text is black. SlateBlue (106,90,205) gives
-                // 101.7, so the text is white.
+                // 101.7, so the text is white. A ColorTextSel that has been set then replaces the
+                // message colour.
                 if ((0.2126 * this.BackColor.R + 0.7152 * this.BackColor.G + 0.0722 * this.BackColor.B) < 127)
                 {
                     lblMsg.ForeColor = lblTitr.ForeColor = lblDateTime.ForeColor = Color.White;
@@ -542,6 +542,8 @@ namespace Notify
                 {
                     lblMsg.ForeColor = lblTitr.ForeColor = lblDateTime.ForeColor = Color.Black;
                 }
+                if (!ColorTextSel.IsEmpty)
+                    lblMsg.ForeColor = ColorTextSel;
 
                 base.BringToFront();
                 base.Show();

@@ -520,11 +520,9 @@ namespace Notify
                 lblTitr.Text = Titr;
                 lblMsg.Text = msg;
 
-                lblMsg.ForeColor = ColorTextSel;
-
                 // Rec. 709 luminance picks the text colour. SlateBlue (106, 90, 205) gives about
                 // 101.7, so the text is white. Tomato (255, 99, 71) gives about 130.1, so the text
-                // is black. This overrides the text colour set above.
+                // is black. A ColorTextSel that has been set then replaces the message colour.
                 if ((this.BackColor.R * 0.2126) + (this.BackColor.G * 0.7152) + (this.BackColor.B * 0.0722) < 127)
                 {
                     lblDateTime.ForeColor = lblTitr.ForeColor = lblMsg.ForeColor = Color.White;
@@ -533,6 +531,8 @@ namespace Notify
                 {
                     lblDateTime.ForeColor = lblTitr.ForeColor = lblMsg.ForeColor = Color.Black;
                 }
+                if (!ColorTextSel.IsEmpty)
+                    lblMsg.ForeColor = ColorTextSel;
 
                 this.BringToFront();
                 // Show raises Load, which reads lblTitr.Text. The title must therefore be set

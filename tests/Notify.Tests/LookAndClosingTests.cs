@@ -13,12 +13,13 @@ namespace Notify.Tests
         {
             var success = new _MyAlertSmall { TypeMessage = _MyAlertSmall.enmTypeMessage.Success };
             success.StartShowPM();
-            var chat = new _MyAlertSmall { TypeMessage = _MyAlertSmall.enmTypeMessage.Chat };
+            var chat = new _MyAlertSmall { TypeMessage = _MyAlertSmall.enmTypeMessage.Chat, ColorTextSel = Color.Gold };
             chat.StartShowPM();
 
             Assert.Equal(Color.YellowGreen.ToArgb(), success.BackColor.ToArgb());
             Assert.Equal(Color.Black, success.lblMsg.ForeColor);
             Assert.Equal(Color.SlateBlue.ToArgb(), chat.BackColor.ToArgb());
+            Assert.Equal(Color.Gold, chat.lblMsg.ForeColor);
             Assert.Equal(Color.White, chat.lblTitr.ForeColor);
             Assert.Equal(Color.White, chat.lblDateTime.ForeColor);
         }
@@ -26,13 +27,14 @@ namespace Notify.Tests
         [Fact]
         public void SelectedOrRandomColorReplacesTheKindColor()
         {
-            var chosen = new _MyAlertLarg("chosen") { BackColorSel = Color.Navy };
+            var chosen = new _MyAlertLarg("chosen") { BackColorSel = Color.Navy, ColorTextSel = Color.Gold };
             chosen.StartShowPM();
             var random = new _MyAlertLarg("random") { GetRandomColor = true, BackColorSel = Color.Navy };
             random.StartShowPM();
 
             Assert.Equal(Color.Navy, chosen.BackColor);
-            Assert.Equal(Color.White, chosen.lblMsg.ForeColor);
+            Assert.Equal(Color.Gold, chosen.lblMsg.ForeColor);
+            Assert.Equal(Color.White, chosen.lblTitr.ForeColor);
             Assert.Equal(TextFor(random.BackColor), random.lblMsg.ForeColor);
         }
     }
