@@ -80,7 +80,7 @@ namespace Notify
         int nTimeShow = 5000;
         int x;
         int y;
-        int button = 0;
+        int heightAbove = 0;
         int inew;
 
 
@@ -353,19 +353,19 @@ namespace Notify
                     {
                         this.Name = frmName;
                         x = 15;
-                        // While slots are occupied, button sums their actual heights, so this form
-                        // goes below them even when heights differ. Example: heights 55 and 60 at
-                        // slot 2 give 115 + 12 + 25 = 152.
-                        if (button == 0)
+                        // While slots are occupied, heightAbove sums their actual heights, so this
+                        // form goes below them even when heights differ. Example: heights 55 and 60
+                        // at slot 2 give 115 + 12 + 25 = 152.
+                        if (heightAbove == 0)
                             y = this.Height * i + 5 * (i);
                         else
-                            y = button + (i + 5 * (i));
+                            y = heightAbove + (i + 5 * (i));
                         base.Location = new System.Drawing.Point(x, y + 25);
                         break;
                     }
                     else
                     {
-                        button = button + frmTemp.Height;
+                        heightAbove = heightAbove + frmTemp.Height;
                     }
                 }
             }
