@@ -203,14 +203,14 @@ namespace Notify
                 // only slots 1..nCountPM are used.
                 for (int i = 1; i <= nCountPM * 2; i++)
                 {
-                    frmEND = frmName = "alertRD" + i.ToString();
+                    slotName = frmName = "alertRD" + i.ToString();
                     Form frmTemp = System.Windows.Forms.Application.OpenForms[frmName];
                     if (i > nCountPM)
                     {
-                        // This location is full. Clear frmEND and try the next one in the ring. If
-                        // every location is full, frmEND stays empty and StartShowPM does not show
-                        // the form.
-                        frmEND = "";
+                        // This location is full. Clear slotName and try the next one in the ring.
+                        // If every location is full, slotName stays empty and StartShowPM does not
+                        // show the form.
+                        slotName = "";
                         if (!bRunLocationLD) SetLeftDownLocation();
                         break;
                     }
@@ -243,11 +243,11 @@ namespace Notify
                 string frmName;
                 for (int i = 1; i <= nCountPM * 2; i++)
                 {
-                    frmEND = frmName = "alertLD" + i.ToString();
+                    slotName = frmName = "alertLD" + i.ToString();
                     Form frmTemp = System.Windows.Forms.Application.OpenForms[frmName];
                     if (i > nCountPM)
                     {
-                        frmEND = "";
+                        slotName = "";
                         if (!bRunLocationMT) SetMiddleTopLocation();
                         break;
                     }
@@ -276,11 +276,11 @@ namespace Notify
                 // Top locations number their slots from 0, so slot 0 sits at y = 5.
                 for (int i = 0; i < nCountPM * 2; i++)
                 {
-                    frmEND = frmName = "alertMT" + i.ToString();
+                    slotName = frmName = "alertMT" + i.ToString();
                     Form frmTemp = System.Windows.Forms.Application.OpenForms[frmName];
                     if (i > nCountPM - 1)
                     {
-                        frmEND = "";
+                        slotName = "";
                         if (!bRunLocationRT) SetRightTopLocation();
                         break;
                     }
@@ -309,11 +309,11 @@ namespace Notify
                 string frmName;
                 for (int i = 0; i < nCountPM * 2; i++)
                 {
-                    frmEND = frmName = "alertRT" + i.ToString();
+                    slotName = frmName = "alertRT" + i.ToString();
                     Form frmTemp = System.Windows.Forms.Application.OpenForms[frmName];
                     if (i > nCountPM - 1)
                     {
-                        frmEND = "";
+                        slotName = "";
                         if (!bRunLocationLT) SetLeftTopLocation();
                         break;
                     }
@@ -341,11 +341,11 @@ namespace Notify
                 string frmName;
                 for (int i = 0; i < nCountPM * 2; i++)
                 {
-                    frmEND = frmName = "alertLT" + i.ToString();
+                    slotName = frmName = "alertLT" + i.ToString();
                     Form frmTemp = System.Windows.Forms.Application.OpenForms[frmName];
                     if (i > nCountPM - 1)
                     {
-                        frmEND = "";
+                        slotName = "";
                         if (!bRunLocationMD) SetMiddleDownLocation();
                         break;
                     }
@@ -383,11 +383,11 @@ namespace Notify
                 string frmName;
                 for (int i = 1; i <= nCountPM * 2; i++)
                 {
-                    frmEND = frmName = "alertMD" + i.ToString();
+                    slotName = frmName = "alertMD" + i.ToString();
                     Form frmTemp = System.Windows.Forms.Application.OpenForms[frmName];
                     if (i > nCountPM)
                     {
-                        frmEND = "";
+                        slotName = "";
                         if (!bRunLocationRD) SetRightDownLocation();
                         break;
                     }
@@ -433,7 +433,7 @@ namespace Notify
             this.action = enmAction.close;
         }
 
-        string frmEND = "";
+        string slotName = "";
         public void StartShowPM()
         {
             nTimeShow = Second * 1000;
@@ -441,7 +441,7 @@ namespace Notify
             base.Opacity = 0.0;
             // Manual keeps the Location chosen by the placement methods when the form is shown.
             base.StartPosition = FormStartPosition.Manual;
-            frmEND = "";
+            slotName = "";
             try
             {
                 if (LocationENM == enmLocation.RightDown)
@@ -471,9 +471,9 @@ namespace Notify
 
             }
             catch { }
-            // A non-empty frmEND means a placement method claimed a slot. Otherwise nothing is
+            // A non-empty slotName means a placement method claimed a slot. Otherwise nothing is
             // shown.
-            if (frmEND != "")
+            if (slotName != "")
             {
                 x = Screen.PrimaryScreen.WorkingArea.Width - this.Width - 5;
 

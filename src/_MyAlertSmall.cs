@@ -43,7 +43,7 @@ namespace Notify
         public bool GetRandomColor = false;
         Random rnd = new Random();
         private int nTimeShow = 5000;
-        private string frmEND = "";
+        private string slotName = "";
 
         public _MyAlertSmall()
         {
@@ -165,9 +165,9 @@ namespace Notify
                 // nCountPM.
                 for (int i = 1; i <= nCountPM * 2; i++)
                 {
-                    // frmEND holds the probed name, so it is still non-empty after a break on a
+                    // slotName holds the probed name, so it is still non-empty after a break on a
                     // free slot.
-                    frmEND = name = "alertRD" + i.ToString();
+                    slotName = name = "alertRD" + i.ToString();
                     var _alert = Application.OpenForms[name];
                     // All bottom-right slots are taken, so the search moves on. Positions are
                     // tried in the order RD, LD, MT, RT, LT, MD and back to RD. Each method sets
@@ -175,9 +175,9 @@ namespace Notify
                     // method already on the stack.
                     if (i > nCountPM)
                     {
-                        // An empty frmEND tells StartShowPM that no slot was found anywhere, and
+                        // An empty slotName tells StartShowPM that no slot was found anywhere, and
                         // the alert is then never shown.
-                        frmEND = "";
+                        slotName = "";
                         if (!bRunLocationLD)
                         {
                             SetLeftDownLocation();
@@ -212,11 +212,11 @@ namespace Notify
                 string name;
                 for (int i = 1; i <= nCountPM * 2; i++)
                 {
-                    frmEND = name = "alertLD" + i.ToString();
+                    slotName = name = "alertLD" + i.ToString();
                     var _alert = Application.OpenForms[name];
                     if (i > nCountPM)
                     {
-                        frmEND = "";
+                        slotName = "";
                         if (!bRunLocationMT)
                         {
                             SetMiddleTopLocation();
@@ -251,11 +251,11 @@ namespace Notify
                 // as the bottom ones.
                 for (int i = 0; i < nCountPM * 2; i++)
                 {
-                    frmEND = name = "alertMT" + i.ToString();
+                    slotName = name = "alertMT" + i.ToString();
                     var _alert = Application.OpenForms[name];
                     if (i > nCountPM - 1)
                     {
-                        frmEND = "";
+                        slotName = "";
                         if (!bRunLocationRT)
                         {
                             SetRightTopLocation();
@@ -288,11 +288,11 @@ namespace Notify
                 string name;
                 for (int i = 0; i < nCountPM * 2; i++)
                 {
-                    frmEND = name = "alertRT" + i.ToString();
+                    slotName = name = "alertRT" + i.ToString();
                     var _alert = Application.OpenForms[name];
                     if (i > nCountPM - 1)
                     {
-                        frmEND = "";
+                        slotName = "";
                         if (!bRunLocationLT)
                         {
                             SetLeftTopLocation();
@@ -325,11 +325,11 @@ namespace Notify
                 string name;
                 for (int i = 0; i < nCountPM * 2; i++)
                 {
-                    frmEND = name = "alertLT" + i.ToString();
+                    slotName = name = "alertLT" + i.ToString();
                     var _alert = Application.OpenForms[name];
                     if (i > nCountPM - 1)
                     {
-                        frmEND = "";
+                        slotName = "";
                         if (!bRunLocationMD)
                         {
                             SetMiddleDownLocation();
@@ -362,11 +362,11 @@ namespace Notify
                 string name;
                 for (int i = 1; i <= nCountPM * 2; i++)
                 {
-                    frmEND = name = "alertMD" + i.ToString();
+                    slotName = name = "alertMD" + i.ToString();
                     var _alert = Application.OpenForms[name];
                     if (i > nCountPM)
                     {
-                        frmEND = "";
+                        slotName = "";
                         if (!bRunLocationRD)
                         {
                             SetRightDownLocation();
@@ -423,7 +423,7 @@ namespace Notify
             this.Opacity = 0;
             this.StartPosition = FormStartPosition.Manual;
 
-            frmEND = "";
+            slotName = "";
             try
             {
                 if (this.LocationENM == enmLocation.RightDown)
@@ -454,7 +454,7 @@ namespace Notify
             }
             catch { }
 
-            if (frmEND != "")
+            if (slotName != "")
             {
                 // Replaces the x set by the slot method with the slide-in target. With a 1920 px
                 // width and a 381 px alert, a right-side alert placed at 1554 slides left to 1534.
