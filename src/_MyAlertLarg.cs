@@ -517,8 +517,7 @@ namespace Notify
                 }
                 if (GetRandomColor)
                 {
-                    Color color = Color.FromArgb(rnd.Next(256), rnd.Next(256), rnd.Next(256));
-                    this.BackColor = color;
+                    this.BackColor = Color.FromArgb(rnd.Next(256), rnd.Next(256), rnd.Next(256));
                 }
                 else
                 {

@@ -506,8 +506,7 @@ namespace Notify
                 // A random colour replaces both the per-kind colour and BackColorSel.
                 if (GetRandomColor)
                 {
-                    Color t = Color.FromArgb(rnd.Next(256), rnd.Next(256), rnd.Next(256));
-                    this.BackColor = t;
+                    this.BackColor = Color.FromArgb(rnd.Next(256), rnd.Next(256), rnd.Next(256));
                 }
                 else
                 {
